@@ -1,5 +1,3 @@
-using FenvoVan.Config;
-
 namespace FenvoVan.Core {
     /// <summary>
     /// Caches the resolved instance in a static field per T, so every caller shares one instance

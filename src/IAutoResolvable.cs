@@ -1,0 +1,6 @@
+namespace FenvoVan.Core
+{
+    public interface IAutoResolvable
+    {
+    }
+}

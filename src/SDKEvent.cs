@@ -1,0 +1,6 @@
+namespace FenvoVan.Core
+{
+    public class SDKEvent
+    {
+    }
+}
