@@ -8,6 +8,9 @@ namespace FenvoVan.Core
     /// </summary>
     public class Environment
     {
+        public static readonly Environment Dev = new Environment();
+        public static readonly Environment Release = new Environment();
+
         /// <summary>
         /// This stays UnityEditor until a real platform is assigned.
         /// </summary>

@@ -6,8 +6,8 @@ namespace FenvoVan.Core
     internal enum InitializeStep
     {
         GameLaunch,
-        ShowingLoading,
+        ShowLoading,
         GameAssetReady,
-        LoginFinish
+        AccountInfoReady
     }
 }

@@ -55,8 +55,7 @@ namespace FenvoVan.Core
 
             _finishedInitializeSteps = new List<InitializeStep>();
             foreach (var module in _modules.Values) {
-                if(module.EnableInitializeSteps.Contains(InitializeStep.GameLaunch))
-                    await module.InitAsync();
+                await module.DoInitializeOnLaunch(needInstallDependencies);
             }
             OnInitializeStepFinish(InitializeStep.GameLaunch);
             
@@ -97,8 +96,8 @@ namespace FenvoVan.Core
                 throw new SDKException("InitializeStep Not Match, Missing OnGameLaunch Call !");
             
             foreach (var module in _modules.Values) {
-                if(module.EnableInitializeSteps.Contains(InitializeStep.ShowLoading) && !_finishedInitializeSteps.Contains(InitializeStep.ShowLoading))
-                    await module.InitAsync();
+                if(!_finishedInitializeSteps.Contains(InitializeStep.ShowLoading))
+                    await module.DoInitializeOnShowLoading(needInstallDependencies);
             }
             OnInitializeStepFinish(InitializeStep.ShowLoading);
             
@@ -116,8 +115,8 @@ namespace FenvoVan.Core
                 throw new SDKException("InitializeStep Not Match, Missing OnGameLaunch[Environment -> Keychain] Call !");
             
             foreach (var module in _modules.Values) {
-                if(module.EnableInitializeSteps.Contains(InitializeStep.GameAssetReady) && !_finishedInitializeSteps.Contains(InitializeStep.GameAssetReady))
-                    await module.InitAsync();
+                if(!_finishedInitializeSteps.Contains(InitializeStep.GameAssetReady))
+                    await module.DoInitializeOnGameAssetReady(needInstallDependencies);
             }
             OnInitializeStepFinish(InitializeStep.GameAssetReady);
             
@@ -135,8 +134,8 @@ namespace FenvoVan.Core
                 throw new SDKException("InitializeStep Not Match, Missing OnGameLaunch[Environment -> Keychain] Call !");
             
             foreach (var module in _modules.Values) {
-                if(module.EnableInitializeSteps.Contains(InitializeStep.AccountInfoReady) && !_finishedInitializeSteps.Contains(InitializeStep.AccountInfoReady))
-                    await module.InitAsync();
+                if(!_finishedInitializeSteps.Contains(InitializeStep.AccountInfoReady))
+                    await module.DoInitializeOnUserLoginFinish(needInstallDependencies);
             }
 
             SetupEventUrl();
@@ -153,6 +152,11 @@ namespace FenvoVan.Core
         public void InstallDependency(IAutoResolvable instance)
         {
             _dependencyProvider[instance.GetType()] = instance;
+        }
+
+        private void OnInitializeStepFinish(InitializeStep step)
+        {
+            _finishedInitializeSteps.Add(step);
         }
 
         private static IEnumerable<Type> GetParentTypes(Type type)
