@@ -13,7 +13,14 @@ namespace FenvoVan.Core {
         }
 
         public static bool Unsubscribe(Listener listener) {
-            return Unsubscribe((dynamic)listener);
+            if (listener is DelegateListener delegateListener) {
+                return Unsubscribe((dynamic)delegateListener.eventHandler);
+            }
+            return listener != null && UnsubscribeHandler((dynamic)listener);
+        }
+
+        private static bool UnsubscribeHandler<T>(Listener<T> listener) where T : IEvent {
+            return Unsubscribe(listener.eventHandler);
         }
 
         public class Listener {
@@ -85,11 +92,13 @@ namespace FenvoVan.Core {
 
             if (_listenerMap.ContainsKey(typeof(T))) {
                 var listenerList = _listenerMap[typeof(T)];
+                var removed = false;
                 for (int i = 0; i < listenerList.Count; i++) {
                     var l = listenerList[i] as Listener<T>;
                     if (l != null) {
                         if (l.eventHandler == eventHandler) {
                             listenerList.RemoveAt(i);
+                            removed = true;
                             break;
                         }
                     }
@@ -100,8 +109,8 @@ namespace FenvoVan.Core {
                     _listenerMap.Remove(typeof(T));
                 }
 
-                // True whenever the type has listeners, even if this handler was not among them.
-                return true;
+                // True only when this handler was found and removed.
+                return removed;
             }
 
             return false;
@@ -140,9 +149,9 @@ namespace FenvoVan.Core {
    
             if (_listenerMap.ContainsKey(typeof(T))) {
                 var list = _listenerMap[typeof(T)];
-                // A handler that subscribes or unsubscribes the same type during dispatch changes
-                // this list and breaks the foreach.
-                foreach (var listener in list) {
+                // Walks a copy, so a handler may subscribe or unsubscribe the same type during
+                // dispatch.
+                foreach (var listener in list.ToArray()) {
                     var dispatcher = listener as Listener<T>;
                     dispatcher?.eventHandler.OnNotify(evt);
                 }
