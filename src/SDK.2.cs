@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Cysharp.Threading.Tasks;
@@ -33,7 +34,7 @@ namespace FenvoVan.Core
         private void InstallDependencyProvider()
         {
             foreach (var module in _modules.Values) {
-                if (module is IAutoResolvable instance) _dependencyProvider.Add(module.GetType(), instance);
+                if (module is IAutoResolvable instance) InstallDependency(instance);
             }
         }
 
@@ -53,8 +54,9 @@ namespace FenvoVan.Core
             MainThreadId = System.Threading.Thread.CurrentThread.ManagedThreadId;
             #endif
 
+            UpdateEnvironment();
             _finishedInitializeSteps = new List<InitializeStep>();
-            foreach (var module in _modules.Values) {
+            foreach (var module in OrderedModules) {
                 await module.DoInitializeOnLaunch(needInstallDependencies);
             }
             OnInitializeStepFinish(InitializeStep.GameLaunch);
@@ -95,7 +97,7 @@ namespace FenvoVan.Core
             if (_finishedInitializeSteps == null)
                 throw new SDKException("InitializeStep Not Match, Missing OnGameLaunch Call !");
             
-            foreach (var module in _modules.Values) {
+            foreach (var module in OrderedModules) {
                 if(!_finishedInitializeSteps.Contains(InitializeStep.ShowLoading))
                     await module.DoInitializeOnShowLoading(needInstallDependencies);
             }
@@ -114,7 +116,7 @@ namespace FenvoVan.Core
             if (_finishedInitializeSteps == null || !_finishedInitializeSteps.Contains(InitializeStep.GameLaunch))
                 throw new SDKException("InitializeStep Not Match, Missing OnGameLaunch[Environment -> Keychain] Call !");
             
-            foreach (var module in _modules.Values) {
+            foreach (var module in OrderedModules) {
                 if(!_finishedInitializeSteps.Contains(InitializeStep.GameAssetReady))
                     await module.DoInitializeOnGameAssetReady(needInstallDependencies);
             }
@@ -133,7 +135,7 @@ namespace FenvoVan.Core
             if (_finishedInitializeSteps == null || !_finishedInitializeSteps.Contains(InitializeStep.GameLaunch))
                 throw new SDKException("InitializeStep Not Match, Missing OnGameLaunch[Environment -> Keychain] Call !");
             
-            foreach (var module in _modules.Values) {
+            foreach (var module in OrderedModules) {
                 if(!_finishedInitializeSteps.Contains(InitializeStep.AccountInfoReady))
                     await module.DoInitializeOnUserLoginFinish(needInstallDependencies);
             }
@@ -152,6 +154,10 @@ namespace FenvoVan.Core
         public void InstallDependency(IAutoResolvable instance)
         {
             _dependencyProvider[instance.GetType()] = instance;
+            foreach (var interfaceType in instance.GetType().GetInterfaces()) {
+                if (interfaceType != typeof(IAutoResolvable) && typeof(IAutoResolvable).IsAssignableFrom(interfaceType))
+                    _dependencyProvider[interfaceType] = instance;
+            }
         }
 
         private void OnInitializeStepFinish(InitializeStep step)
@@ -162,13 +168,15 @@ namespace FenvoVan.Core
         private static IEnumerable<Type> GetParentTypes(Type type)
         {
             Type currentType = type;
-            while (currentType != null)
+            while (currentType != null && typeof(IAutoResolvable).IsAssignableFrom(currentType))
             {
                 yield return currentType;
                 currentType = currentType.BaseType;
             }
         }
         
+        private IEnumerable<SDKModule> OrderedModules => _modules.Values.OrderBy(module => module.InitializeOrder);
+
         private static void SetupEventUrl()
         {
         }
@@ -182,6 +190,7 @@ namespace FenvoVan.Core
             if (!Instance._modules.ContainsKey(typeof(T)))
             {
                 Instance._modules.Add(typeof(T), Activator.CreateInstance<T>());
+                Instance._modules[typeof(T)].SubscribeEvents();
                 Log.Debug($"Module [{typeof(T).Name}] installed!");
                 return;
             }

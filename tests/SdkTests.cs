@@ -11,30 +11,61 @@ namespace FenvoVan.Core.Tests
     {
         public class StageModule : SDKModule, IAutoResolvable
         {
-            public readonly List<string> Calls = new List<string>();
+            public static readonly List<string> Calls = new List<string>();
+
+            public override int InitializeOrder => 2;
 
             public override Task DoInitializeOnLaunch(List<Type> needInstallDependencies = null)
             {
-                Calls.Add("launch");
+                Calls.Add(GetName() + " launch");
                 return Task.CompletedTask;
             }
 
             public override Task DoInitializeOnShowLoading(List<Type> needInstallDependencies = null)
             {
-                Calls.Add("loading");
+                Calls.Add(GetName() + " loading");
                 return Task.CompletedTask;
             }
 
             public override Task DoInitializeOnGameAssetReady(List<Type> needInstallDependencies = null)
             {
-                Calls.Add("assets");
+                Calls.Add(GetName() + " assets");
                 return Task.CompletedTask;
             }
 
             public override Task DoInitializeOnUserLoginFinish(List<Type> needInstallDependencies = null)
             {
-                Calls.Add("login");
+                Calls.Add(GetName() + " login");
                 return Task.CompletedTask;
+            }
+        }
+
+        public class EarlyStageModule : StageModule
+        {
+            public override int InitializeOrder => 1;
+        }
+
+        public class ProvidedModule : SDKModule, IAutoResolvable
+        {
+        }
+
+        public class ConsumerModule : SDKModule, IAutoResolvable
+        {
+            public ProvidedModule providedModule;
+            public IThirdPartyConfigProvider configProvider;
+        }
+
+        public class MissingModule : SDKModule, IAutoResolvable
+        {
+        }
+
+        public class SubscribingModule : SDKModule
+        {
+            public int received;
+
+            public override void SubscribeEvents()
+            {
+                SubscribeEvent<EventAccountLoginOtherDevice>(evt => received++);
             }
         }
 
@@ -53,17 +84,23 @@ namespace FenvoVan.Core.Tests
         }
 
         [Fact]
-        public async Task StagesCallEachModuleHookOnce()
+        public async Task StagesCallEachModuleHookOnceInInitializeOrder()
         {
             SDK.Install<StageModule>();
+            SDK.Install<EarlyStageModule>();
+            StageModule.Calls.Clear();
 
             await SDK.Instance.OnGameLaunch();
+            Assert.Same(Environment.Dev, SDK.Env);
             await SDK.Instance.OnShowLoading();
             await SDK.Instance.OnShowLoading();
             await SDK.Instance.OnGameAssetReady();
             await SDK.Instance.OnUserLoginFinish();
 
-            Assert.Equal(new[] { "launch", "loading", "assets", "login" }, SDK.Get<StageModule>().Calls);
+            Assert.Equal(new[] {
+                "EarlyStageModule launch", "StageModule launch", "EarlyStageModule loading", "StageModule loading",
+                "EarlyStageModule assets", "StageModule assets", "EarlyStageModule login", "StageModule login",
+            }, StageModule.Calls);
         }
 
         [Fact]
@@ -73,6 +110,36 @@ namespace FenvoVan.Core.Tests
 
             await Assert.ThrowsAsync<SDKException>(() => sdk.OnGameAssetReady());
             await Assert.ThrowsAsync<SDKException>(() => sdk.OnShowLoading());
+        }
+
+        [Fact]
+        public async Task GameLaunchInjectsDependenciesByClassAndInterface()
+        {
+            var provider = new ThirdPartyConfigProvider();
+            SDK.Instance.InstallDependency(provider);
+            SDK.Install<ProvidedModule>();
+            SDK.Install<ConsumerModule>();
+
+            await SDK.Instance.OnGameLaunch(new List<Type> { typeof(ConsumerModule) });
+
+            var consumer = SDK.Get<ConsumerModule>();
+            Assert.Same(SDK.Get<ProvidedModule>(), consumer.providedModule);
+            Assert.Same(provider, consumer.configProvider);
+            Assert.Same(provider, SDK<IThirdPartyConfigProvider>.Instance);
+            Assert.Same(provider, SDK<ThirdPartyConfigProvider>.Instance);
+            Assert.Same(consumer, SDK<ConsumerModule>.Instance);
+            Assert.Throws<SDKException>(() => SDK<IAccountStatus>.Instance);
+            await Assert.ThrowsAsync<SDKException>(() => SDK.Instance.OnGameLaunch(new List<Type> { typeof(MissingModule) }));
+        }
+
+        [Fact]
+        public void InstallSubscribesTheModulesEventsOnce()
+        {
+            SDK.Install<SubscribingModule>();
+
+            EventBus.Dispatch(new EventAccountLoginOtherDevice());
+
+            Assert.Equal(1, SDK.Get<SubscribingModule>().received);
         }
 
         [Fact]
