@@ -20,7 +20,7 @@ namespace FenvoVan.Core
         /// 网络错误
         /// </summary>
         ErrorNetworkError = 2,
-        NetworkHttpTimeoutError = 7,
+        NetworkHttpTimeoutError = 11,
 
         /// <summary>
         /// 用户取消操作

@@ -52,6 +52,15 @@ namespace FenvoVan.Core.Tests
         }
 
         [Fact]
+        public void TimeoutErrorIsToldApartFromNotSupported()
+        {
+            var received = SDKErrorCode.ErrorSuccess;
+            EventBus.Subscribe<EventSDkError>(evt => received = evt.errorCode);
+            EventBus.Dispatch(new EventSDkError(SDKErrorCode.NetworkHttpTimeoutError, "timeout"));
+            Assert.NotEqual(SDKErrorCode.ErrorNotSupported, received);
+        }
+
+        [Fact]
         public void ClearUpStopsEveryHandlerOfTheHolder()
         {
             var calls = new List<string>();
