@@ -74,7 +74,7 @@ namespace FenvoVan.Core {
                 var dlistener = _delegateListeners[typeof(T)];
                 var action = dlistener.eventHandler as Action<T>;
                 if (action != null && !action.GetInvocationList().Contains(handler)) {
-                    dlistener.eventHandler = (Action<T>)Delegate.Combine(action, handler);
+                    dlistener.eventHandler = Delegate.Combine(action, handler);
                 }
                 else {
                     // Null means the handler was already subscribed, so callers must allow for a
@@ -125,13 +125,13 @@ namespace FenvoVan.Core {
                 var dlistener = _delegateListeners[typeof(T)];
                 if (dlistener != null && dlistener.eventHandler != null &&
                     dlistener.eventHandler.GetInvocationList().Contains(eventHandler)) {
-                    var tem = Delegate.Remove(dlistener.eventHandler, eventHandler);
+                    var remaining = Delegate.Remove(dlistener.eventHandler, eventHandler);
                     // Delegate.Remove yields null once the last handler is gone; the entry is then
                     // removed, not kept with a null delegate.
-                    if (tem == null) {
+                    if (remaining == null) {
                         _delegateListeners.Remove(typeof(T));
                     } else {
-                        dlistener.eventHandler = tem;
+                        dlistener.eventHandler = remaining;
                     }
 
                     return true;
