@@ -18,9 +18,7 @@ namespace FenvoVan.Core {
             }
 
             foreach (var listener in _listeners) {
-                // dynamic picks the Unsubscribe overload from the listener's runtime type at run
-                // time.
-                EventBus.Unsubscribe((dynamic) listener);
+                EventBus.Unsubscribe(listener);
             }
 
             _listeners.Clear();
