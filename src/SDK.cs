@@ -69,7 +69,6 @@ namespace FenvoVan.Core
                         var instance = _dependencyProvider[dependency];
 
                         var interfaceType = typeof(IAutoResolvable);
-                        object mValue;
             
                         // 支持字段注入
                         var fieldList = instance.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
@@ -78,8 +77,7 @@ namespace FenvoVan.Core
                             if(field.IsInitOnly) continue;
                             if (!interfaceType.IsAssignableFrom(field.FieldType)) continue;
                             if(!_dependencyProvider.ContainsKey(field.FieldType)) continue;
-                            mValue = _dependencyProvider[field.FieldType];
-                            field.SetValue(instance, mValue);
+                            field.SetValue(instance, _dependencyProvider[field.FieldType]);
                         }
                     }
                 }
